@@ -1,0 +1,20 @@
+using System;
+
+using UnityEngine;
+
+
+[System.Serializable]
+public class RightHandObjectMove : MonoBehaviour
+{
+    //Use this for initialization
+    public virtual void Start()
+	{
+		
+	}
+
+	//Update is called once per frame
+	public virtual void Update()
+	{
+
+	}
+}
