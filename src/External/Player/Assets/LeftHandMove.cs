@@ -67,7 +67,7 @@ public class LeftHandMove : MonoBehaviour
 
     public virtual void SetCoordinates(string str)
 	{
-		strArray = str.Split(" "[0]);
+		strArray = str.Split(' ');
         var idx = 0;
 		for(int i = 0; i < strArray.length / 3; i++)
 		{
